@@ -19,7 +19,7 @@ namespace Osmosi.Tests
                 Control lblMessaggio = frm.Controls.Find("lblMessaggio", true)[0];
 
                 btnConferma.PerformClick();
-                Assert.Equal(CEnums.CostruisciDomanda(CEnums.TipoSoluzione.IPERTONICA, 0), lblDomanda.Text);
+                Assert.Equal(CEnums.CostruisciDomanda(CEnums.TipoSoluzione.IPERTONICA, (int)CEnums.ModalitaGIoco.GLOBULOROSSO), lblDomanda.Text);
                 Assert.NotEqual("", lblMessaggio.Text);
 
                 // giuste: 1, 0, 2 per entrambe le cellule; le ultime due sono sbagliate
